@@ -1,0 +1,2 @@
+CREATE TABLE project (ProjectId INTEGER PRIMARY KEY, Name TEXT NOT NULL, Status TEXT NOT NULL);
+CREATE TABLE recommended (ProjectId INTEGER NOT NULL REFERENCES project, Category TEXT NOT NULL, PRIMARY KEY (ProjectId, Category));

@@ -12,7 +12,7 @@
 <asp:Button runat="server" Text="Remove" CommandName="RemoveFromIndexHot" CommandArgument='<%# Eval("ProjectId") %>' />
 </ItemTemplate></asp:TemplateField></Columns></asp:GridView>
 <h3>Home page: succeeded</h3>
-<asp:GridView ID="gvIndexSucceedList" runat="server" OnRowCommand="gvIndexSucceedList_RowCommand1"><Columns><asp:TemplateField><ItemTemplate>
+<asp:GridView ID="gvIndexSucceedList" runat="server" OnRowCommand="gvIndexSucceedList_RowCommand"><Columns><asp:TemplateField><ItemTemplate>
 <asp:Button runat="server" Text="Remove" CommandName="RemoveFromIndexSucceed" CommandArgument='<%# Eval("ProjectId") %>' />
 </ItemTemplate></asp:TemplateField></Columns></asp:GridView>
 <h3>Discover page: recommended</h3>

@@ -130,7 +130,7 @@ public partial class ProjectMaintenance_IndexPageProjectManagement : System.Web.
     /// <summary>
     /// The handler name must stay in step with the OnRowCommand attribute that wires it up.
     /// </summary>
-    protected void gvIndexSucceedList_RowCommand1(object sender, GridViewCommandEventArgs e)
+    protected void gvIndexSucceedList_RowCommand(object sender, GridViewCommandEventArgs e)
     {
         if (e.CommandName == "RemoveFromIndexSucceed")
         {

@@ -33,11 +33,9 @@ public partial class ProjectMaintenance_IndexPageProjectManagement : System.Web.
     }
     private void BindRunningAndSucceedProjectList()
     {
-        // Both operands of the filter are enum names. Running is converted explicitly and Succeed
-        // implicitly by string concatenation, which gives the same name text. The filter therefore
-        // matches a status column that stores names rather than numeric values.
-        DataTable dtProjectList = dalProject.GetProjectList("project.Status='" + ProjectStatus.Running.ToString() + "' or project.status = '" + ProjectStatus.Succeed + "'");
-        gvProjectList.DataSource = dtProjectList;
+        // Both operands of the filter are enum names, joined in by string concatenation. The filter
+        // therefore matches a status column that stores names rather than numeric values.
+        gvProjectList.DataSource = dalProject.GetProjectList("project.Status='" + ProjectStatus.Running + "' or project.status = '" + ProjectStatus.Succeed + "'");
         gvProjectList.DataBind();
     }
     #region Discover Page
